@@ -7,7 +7,6 @@ public class CameraFollow : MonoBehaviour
 
     private void LateUpdate()
     {
-        Vector3 newpos = target.position + offset;
-        transform.position = newpos;
+        transform.position = target.position + offset;
     }
 }
