@@ -18,7 +18,7 @@ void Send(string message) => Array.ForEach(level, o => o.SendMessage(message));
 void Load()
 {
     (SceneManager.active, SceneManager.requested) = (SceneManager.requested, null);
-    player = new(new CircleCollider2D(), body = new(), Set(new Player(), "JumpSpeed", 300f)) { tag = "Player" };
+    player = new(new CircleCollider2D(), body = new(), Set(new Player(), "JumpSpeed", 300f));
     player.transform.position = new(2, 0, 0);
     camera = new(new CameraFollow { target = player.transform, offset = new(0, 1, -10) }, new Limiter_FPS());
     level = [player, camera, new(Set(new Escenario(), "Speed", 0.05f))];

@@ -18,7 +18,7 @@ public record struct Vector3(float x, float y, float z)
 {
     public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
     public static Vector3 operator *(Vector3 v, float f) => new(v.x * f, v.y * f, v.z * f);
-    public static Vector3 operator /(Vector3 v, float f) => v * (1 / f);
+    public static Vector3 operator /(Vector3 v, float f) => new(v.x / f, v.y / f, v.z / f);
 }
 
 public class Transform { public Vector3 position, localScale = new(1, 1, 1); }
